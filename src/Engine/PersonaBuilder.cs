@@ -30,7 +30,7 @@ namespace LorviVan.Engine
             int expression = NumerologyEngine.ComputeExpression(user.FullName);
             int soulUrge = NumerologyEngine.ComputeSoulUrge(user.FullName, user.BirthDate);
             int personality = NumerologyEngine.ComputePersonality(user.FullName, user.BirthDate);
-            var numerology = new NumerologyProfile(lifePath, expression, soulUrge, personality);
+            var numerology = new NumerologyProfile(lifePath, expression, soulUrge, personality, null, null);
 
             // --- Astronomy & Birth-date Tarot ---
             double birthDegree = AstronomyService.GetSunEclipticLongitude(anchorDate);
@@ -60,7 +60,7 @@ namespace LorviVan.Engine
             // placeholder with Planet.None and MinValue times is used.
             if (planetary.CurrentHour == null)
             {
-                planetary.CurrentHour = new PlanetaryHour(DateTime.MinValue, DateTime.MinValue, Enum.Planet.None, string.Empty, string.Empty);
+                planetary.CurrentHour = new PlanetaryHour(DateTime.MinValue, DateTime.MinValue, Enum.Planet.None, string.Empty, string.Empty, false, false);
             }
 
             // Build Current day archetypes using today's state (or service date)
@@ -195,7 +195,7 @@ namespace LorviVan.Engine
                 PlanetaryHours = new PlanetaryProfile
                 {
                     Hours = new List<PlanetaryHour>(),
-                    CurrentHour = new PlanetaryHour(DateTime.MinValue, DateTime.MinValue, Enum.Planet.None, string.Empty, string.Empty),
+                    CurrentHour = new PlanetaryHour(DateTime.MinValue, DateTime.MinValue, Enum.Planet.None, string.Empty, string.Empty, false, false),
                     DailyDecans = new List<Decan>()
                 },
                 BirthDecan = new Decan(),

@@ -580,10 +580,10 @@ public class TarotEngine
         // major is never null because GetMajorArcanaForDegree falls back to an "Unknown" card.
         return new TarotSunResult(
             sign: zodiac,
-            signDegree: degreeInSign,
+            degreeInSign: degreeInSign,
             major: major!,
-            minors: minors,
-            zodiacMinor: zodiacMinor);
+            minor: minors,
+            decanMinor: zodiacMinor);
     }
 
     // Get the degree within the zodiac sign (0-29)
@@ -766,10 +766,10 @@ public class TarotEngine
         if (contentCard == null)
             return card;
 
-        // Each field is kept from the built-in card when the catalog leaves it unset: Unknown
+        // Each field is kept from the built-in card when the catalog leaves it unset: None
         // suit, a negative number, Planet.None, NaN degrees, or blank text. A catalog number of 0
         // still counts as set.
-        var suit = contentCard.Suit != TarotSuit.Unknown ? contentCard.Suit : card.Suit;
+        var suit = contentCard.Suit != TarotSuit.None ? contentCard.Suit : card.Suit;
         var number = contentCard.CardNumber >= 0 ? contentCard.CardNumber : card.CardNumber;
         var ruler = contentCard.Ruler != Planet.None ? contentCard.Ruler : card.Ruler;
         var startDegree = double.IsNaN(contentCard.StartDegree) ? card.StartDegree : contentCard.StartDegree;

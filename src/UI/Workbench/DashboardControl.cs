@@ -1211,7 +1211,7 @@ namespace LorviVan.UI.Workbench
                 LocalizationService.Format(
                     "Dashboard_DaathMasteryLine",
                     daath.Daath,
-                    daath.Sephira == SephiraName.None
+                    daath.Sephira == Sefira.None
                         ? "—"
                         : TarotDisplayLocalizer.Sefira(daath.Sephira)) + "\n\n" +
                 LocalizationService.Format("Dashboard_RefiningMinorLine", FormatMinor(mi));
@@ -1256,7 +1256,7 @@ namespace LorviVan.UI.Workbench
                 LocalizationService.Format(
                     "Dashboard_DaathMasteryLine",
                     daath.Daath,
-                    daath.Sephira == SephiraName.None
+                    daath.Sephira == Sefira.None
                         ? "—"
                         : TarotDisplayLocalizer.Sefira(daath.Sephira)) + "\n\n" +
                 LocalizationService.Format("Dashboard_RefiningMinorLine", FormatMinor(mi));

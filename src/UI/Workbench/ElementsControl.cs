@@ -11,7 +11,6 @@ using LorviVan.Entities;
 using LorviVan.Entities.Kabbalah;
 using LorviVan.Entities.Resolution;
 using LorviVan.Enum;
-using LorviVan.Helpers;
 using LorviVan.Services;
 using LorviVan.UI.Controls;
 
@@ -928,8 +927,8 @@ namespace LorviVan.UI.Workbench
             // while the image lookup keeps using the rank enum.
             var ranks = new[]
             {
-                (rank: CourtRank.Page,   label: _ctx.PreferredDeck == DeckStyle.Classical ? LocalizationService.GetString("Elements_CourtPrincess") : LocalizationService.GetString("Elements_CourtPage")),
-                (rank: CourtRank.Knight, label: _ctx.PreferredDeck == DeckStyle.Classical ? LocalizationService.GetString("Elements_CourtPrince") : LocalizationService.GetString("Elements_CourtKnight")),
+                (rank: CourtRank.Page,   label: _ctx.PreferredDeck == DeckId.GoldenDawn ? LocalizationService.GetString("Elements_CourtPrincess") : LocalizationService.GetString("Elements_CourtPage")),
+                (rank: CourtRank.Knight, label: _ctx.PreferredDeck == DeckId.GoldenDawn ? LocalizationService.GetString("Elements_CourtPrince") : LocalizationService.GetString("Elements_CourtKnight")),
                 (rank: CourtRank.Queen,  label: LocalizationService.GetString("Elements_CourtQueen")),
                 (rank: CourtRank.King,   label: LocalizationService.GetString("Elements_CourtKing"))
             };
