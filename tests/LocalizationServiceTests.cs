@@ -12,7 +12,7 @@ namespace LorviVan.Tests
         public void KnownKeyMissingKeyFormatAndSetCulture()
         {
             LocalizationService.SetCulture("en-US");
-            Assert.Equal("OK", LocalizationService.GetString("Common_Ok"));
+            Assert.Equal("Dashboard", LocalizationService.GetString("Tab_Dashboard"));
             Assert.Equal("No_Such_Key", LocalizationService.GetString("No_Such_Key"));
             Assert.Equal("Page 3", LocalizationService.Format("Page {0}", 3));
 
