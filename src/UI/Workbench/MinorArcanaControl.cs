@@ -1,0 +1,199 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using LorviVan.Entities;
+using LorviVan.Engine;
+using LorviVan.Enum;
+using LorviVan.Services;
+using WinForms = System.Windows.Forms;
+
+namespace LorviVan.UI.Workbench
+{
+    /// <summary>
+    /// Minor tab: the birth and current decans with the minor card each one resolves to, and the
+    /// pips and courts of the dominant element's suit.
+    /// </summary>
+    public sealed class MinorArcanaControl : WinForms.UserControl
+    {
+        private readonly WorkbenchContext _ctx;
+        private readonly WinForms.Label _title;
+        private readonly WinForms.Label _subtitle;
+        private readonly WinForms.Label _birthLabel;
+        private readonly WinForms.Label _currentLabel;
+        private readonly WinForms.PictureBox _pbBirth;
+        private readonly WinForms.PictureBox _pbCurrent;
+        private readonly WinForms.TextBox _text;
+        private readonly WinForms.ToolTip _toolTip = new WinForms.ToolTip { ShowAlways = true };
+
+        public MinorArcanaControl(WorkbenchContext ctx)
+        {
+            _ctx = ctx ?? WorkbenchContext.FromGateway(Element.None);
+            BackColor = WorkbenchTheme.Bg;
+            ForeColor = WorkbenchTheme.Fg;
+            Font = WorkbenchTheme.UiFont;
+
+            var root = new WinForms.Panel { Dock = WinForms.DockStyle.Fill, Padding = new WinForms.Padding(18) };
+            var page = new WinForms.Panel { Dock = WinForms.DockStyle.Fill, Padding = new WinForms.Padding(18), BackColor = WorkbenchTheme.CardBg };
+            _title = new WinForms.Label { Dock = WinForms.DockStyle.Top, Height = 30, Font = WorkbenchTheme.SectionFont, ForeColor = WorkbenchTheme.Fg };
+            _subtitle = new WinForms.Label { Dock = WinForms.DockStyle.Top, Height = 24, Font = WorkbenchTheme.SubtitleFont, ForeColor = WorkbenchTheme.FgMuted };
+            var cards = new WinForms.FlowLayoutPanel { Dock = WinForms.DockStyle.Top, Height = 300, BackColor = WorkbenchTheme.CardBg };
+            cards.Controls.Add(BuildCardPanel(out _pbBirth, out _birthLabel));
+            cards.Controls.Add(BuildCardPanel(out _pbCurrent, out _currentLabel));
+            _text = new WinForms.TextBox
+            {
+                Dock = WinForms.DockStyle.Fill,
+                Multiline = true,
+                ReadOnly = true,
+                ScrollBars = WinForms.ScrollBars.Vertical,
+                BorderStyle = WinForms.BorderStyle.None,
+                BackColor = WorkbenchTheme.CardBg,
+                ForeColor = WorkbenchTheme.FgMuted,
+                Font = WorkbenchTheme.UiFont
+            };
+
+            // Top-docked controls stack in reverse order of adding, so the title ends up topmost
+            // and the text fills what is left below the cards.
+            page.Controls.Add(_text);
+            page.Controls.Add(cards);
+            page.Controls.Add(_subtitle);
+            page.Controls.Add(_title);
+            root.Controls.Add(page);
+            Controls.Add(root);
+
+            ApplyTexts();
+            Bind();
+            _ctx.Changed += (s, e) => Bind();
+            LocalizationService.LanguageChanged += OnLanguageChanged;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _toolTip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void OnLanguageChanged(object sender, EventArgs e)
+        {
+            ApplyTexts();
+            Bind();
+        }
+
+        private void ApplyTexts()
+        {
+            _title.Text = LocalizationService.GetString("Minor_Title");
+            _subtitle.Text = LocalizationService.GetString("Minor_Subtitle");
+            _birthLabel.Text = LocalizationService.GetString("Minor_BirthCardLabel");
+            _currentLabel.Text = LocalizationService.GetString("Minor_CurrentCardLabel");
+        }
+
+        private void Bind()
+        {
+            var persona = _ctx.Persona ?? new PersonaProfile();
+            var birthDecan = persona.BirthDecan ?? new Decan();
+            var currentDecan = persona.CurrentDecan ?? new Decan();
+            var birthMinor = MinorArcanaResolver.Resolve(persona.MinorArchetype, birthDecan.Degree);
+            var currentMinor = MinorArcanaResolver.Resolve(persona.CurrentMinorArchetype, currentDecan.Degree);
+            BindCard(_pbBirth, _birthLabel, birthMinor);
+            BindCard(_pbCurrent, _currentLabel, currentMinor);
+
+            var sb = new StringBuilder();
+            AppendDecan(sb, "Minor_BirthLine", birthDecan, birthMinor);
+            AppendDecan(sb, "Minor_CurrentLine", currentDecan, currentMinor);
+
+            var suit = SuitFor(_ctx.DominantElement);
+            sb.AppendLine(LocalizationService.Format("Minor_SuitLine", TarotDisplayLocalizer.Suit(suit), TarotDisplayLocalizer.Element(_ctx.DominantElement.ToString())));
+            foreach (var pip in MinorArcanaCatalog.GetBySuit(suit).Where(m => m.CardNumber <= 10))
+                sb.AppendLine("  " + TarotDisplayLocalizer.MinorName(pip));
+            // The rank names are the Elements_Court* keys that MinorName also uses for 11 to 14.
+            foreach (var court in CourtCardCatalog.GetAll().Where(c => c.Suit == suit))
+                sb.AppendLine("  " + LocalizationService.Format("Common_CourtOf", LocalizationService.GetString("Elements_Court" + court.Rank), TarotDisplayLocalizer.Suit(suit)));
+            _text.Text = sb.ToString();
+        }
+
+        private void AppendDecan(StringBuilder sb, string key, Decan decan, MinorArcana minor)
+        {
+            string decanText = LocalizationService.Format("Planetary_DecanFormat", decan.Degree, TarotDisplayLocalizer.Planet(decan.RulingPlanet));
+            sb.AppendLine(LocalizationService.Format(key, decanText, FormatMinor(minor)));
+            sb.AppendLine(TarotTooltipTextService.BuildMinorTooltip(minor, _ctx.PreferredDeck));
+            sb.AppendLine();
+        }
+
+        private void BindCard(WinForms.PictureBox pb, WinForms.Label label, MinorArcana minor)
+        {
+            // The number-0 placeholder of a failed lookup is no real card, so its box stays blank.
+            SetPicture(pb, minor.CardNumber > 0 ? TarotImageCatalog.GetMinorPipImagePath(_ctx.PreferredDeck, minor.Suit, minor.CardNumber) : null);
+            string tooltip = TarotTooltipTextService.BuildMinorHoverTooltip(minor, _ctx.PreferredDeck);
+            _toolTip.SetToolTip(pb, tooltip);
+            _toolTip.SetToolTip(label, tooltip);
+        }
+
+        /// <summary>
+        /// As Dashboard's FormatMinor: a card numbered 0 or below shows the suit placeholder.
+        /// </summary>
+        private static string FormatMinor(MinorArcana minor)
+        {
+            if (minor.CardNumber <= 0) return LocalizationService.Format("Common_SuitPlaceholder", TarotDisplayLocalizer.Suit(minor.Suit));
+            return TarotDisplayLocalizer.MinorName(minor);
+        }
+
+        /// <summary>
+        /// As ElementsControl picks the working suit. Spirit has no spirit-element choice on this
+        /// tab, so it takes ElementsControl's no-selection suit, Cups, as None does.
+        /// </summary>
+        private static TarotSuit SuitFor(Element element)
+        {
+            switch (element)
+            {
+                case Element.Fire: return TarotSuit.Wands;
+                case Element.Air: return TarotSuit.Swords;
+                case Element.Earth: return TarotSuit.Pentacles;
+                default: return TarotSuit.Cups;
+            }
+        }
+
+        private static WinForms.Panel BuildCardPanel(out WinForms.PictureBox pb, out WinForms.Label label)
+        {
+            var panel = new WinForms.Panel { Width = 200, Height = 290, BackColor = WorkbenchTheme.CardBg, Margin = new WinForms.Padding(0, 0, 18, 0) };
+            label = new WinForms.Label { Dock = WinForms.DockStyle.Top, Height = 22, ForeColor = WorkbenchTheme.FgMuted };
+            pb = new WinForms.PictureBox { Dock = WinForms.DockStyle.Fill, SizeMode = WinForms.PictureBoxSizeMode.Zoom, BackColor = WorkbenchTheme.HeaderBg };
+            // The Fill picture goes in first, so the Top caption keeps its place above it.
+            panel.Controls.Add(pb);
+            panel.Controls.Add(label);
+            return panel;
+        }
+
+        /// <summary>
+        /// Loaded as NumerologyControl.SetPicture does: the old image is released first, and a
+        /// blank path or missing file leaves the box empty.
+        /// </summary>
+        private static void SetPicture(WinForms.PictureBox pb, string path)
+        {
+            if (pb.Image != null)
+            {
+                var oldImage = pb.Image;
+                pb.Image = null;
+                oldImage.Dispose();
+            }
+
+            if (string.IsNullOrWhiteSpace(path) || !System.IO.File.Exists(path))
+                return;
+
+            try
+            {
+                var bytes = System.IO.File.ReadAllBytes(path);
+                using (var ms = new System.IO.MemoryStream(bytes))
+                {
+                    pb.Image = Image.FromStream(ms);
+                }
+            }
+            catch
+            {
+            }
+        }
+    }
+}
