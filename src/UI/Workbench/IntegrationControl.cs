@@ -309,10 +309,10 @@ namespace LorviVan.UI.Workbench
             string planet = hour != null
                 ? TarotDisplayLocalizer.Planet(hour.PlanetRuler)
                 : LocalizationService.GetString("Common_None");
-            // An en dash separates the times, and the format gives 24-hour values, for example
+            // An en dash separates the local times, as the footer shows them, in 24-hour values, for example
             // 14:05–15:10.
             string window = hour != null
-                ? string.Format("{0:HH:mm}–{1:HH:mm}", hour.StartTime, hour.EndTime)
+                ? string.Format("{0:HH:mm}–{1:HH:mm}", hour.StartTime.ToLocalTime(), hour.EndTime.ToLocalTime())
                 : "—";
 
             string decText;
