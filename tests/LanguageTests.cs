@@ -27,6 +27,7 @@ namespace LorviVan.Tests
                     Assert.Equal(c[2], TarotDisplayLocalizer.Text("Do one small courageous act."));
                 }
                 Assert.StartsWith("pap", LocalizationService.CurrentCulture.Name);
+                Assert.NotEqual("When faced with a challenge, what comes first?", Engine.ElementQuestionBank.GetLocalizedQuestions()[0].QuestionText);
 
                 LocalizationService.SetCulture("xx-YY");
                 Assert.Equal("en-US", LocalizationService.CurrentCulture.Name);
