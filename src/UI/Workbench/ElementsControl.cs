@@ -1359,7 +1359,7 @@ namespace LorviVan.UI.Workbench
         /// Name lookup comes first. If it throws, a leading number in the name is clamped to 0–21.
         /// Without such a number, the lookup runs again and its exception propagates.
         /// </summary>
-        private int TryGetMajorNumber(string cardName) { try { return TarotEngine.GetMajorNumber(cardName); } catch { var m = Regex.Match(cardName ?? string.Empty, @"^\s*(\d{1,2})\b"); if (m.Success && int.TryParse(m.Groups[1].Value, out int n)) return Clamp(n, 0, 21); return TarotEngine.GetMajorNumber(cardName); } }
+        private int TryGetMajorNumber(string cardName) { int byName = -1; try { byName = TarotEngine.GetMajorNumber(cardName); } catch { } if (byName >= 0) return byName; var m = Regex.Match(cardName ?? string.Empty, @"^\s*(\d{1,2})\b"); if (m.Success && int.TryParse(m.Groups[1].Value, out int n)) return Clamp(n, 0, 21); return byName; }
         /// <summary>
         /// Pad only lengthens strings. Longer text is never cut, so columns can shift.
         /// </summary>

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LorviVan.Enum;
+using LorviVan.UI;
+using LorviVan.UI.Workbench;
+using Xunit;
+
+namespace LorviVan.Tests
+{
+    public class WorkbenchTests
+    {
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void NineTabsHoldTheirControls()
+        {
+            using (var form = new MainWorkbenchForm(WorkbenchContext.FromGateway(Element.Air)))
+            {
+                var pages = All(form).OfType<TabControl>().First().TabPages.Cast<TabPage>().ToList();
+                var expected = new[]
+                {
+                    typeof(DashboardControl), typeof(MetaArchetypesControl), typeof(MajorArcanaControl),
+                    typeof(MinorArcanaControl), typeof(NumerologyControl), typeof(PlanetaryHoursControl),
+                    typeof(ElementsControl), typeof(CardsControl), typeof(IntegrationControl)
+                };
+                Assert.Equal(expected, pages.Select(p => All(p).OfType<UserControl>().First().GetType()));
+            }
+        }
+
+        [Fact]
+        public void ElementButtonOpensTheWorkbenchForThatElement()
+        {
+            using (var gateway = new ElementSelectionForm())
+            {
+                gateway.Show();
+                All(gateway).OfType<Button>().Single(b => b.Name == "btnWater").PerformClick();
+
+                var workbench = Application.OpenForms.OfType<MainWorkbenchForm>().Single();
+                try
+                {
+                    Assert.True(workbench.Visible);
+                    Assert.False(gateway.Visible);
+                    var ctx = (WorkbenchContext)typeof(MainWorkbenchForm)
+                        .GetField("_ctx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(workbench);
+                    Assert.Equal(Element.Water, ctx.DominantElement);
+                }
+                finally
+                {
+                    workbench.Dispose();
+                }
+            }
+        }
+    }
+}
