@@ -137,11 +137,13 @@ namespace LorviVan.UI.Workbench
 
             _protocolBox = MakeGroup(LocalizationService.GetString("Integration_GroupProtocol"));
             _protocolText = MakeMonospaceText();
-            _protocolBox.Controls.Add(_protocolText);
+            // Each text box sits in a filled panel: Mono keeps a TextBox docked straight in a
+            // GroupBox at one line's height.
+            _protocolBox.Controls.Add(new Panel { Dock = DockStyle.Fill, Controls = { _protocolText } });
 
             _dailyBox = MakeGroup(LocalizationService.GetString("Integration_GroupDaily"));
             _dailyText = MakeMonospaceText();
-            _dailyBox.Controls.Add(_dailyText);
+            _dailyBox.Controls.Add(new Panel { Dock = DockStyle.Fill, Controls = { _dailyText } });
 
             _split.Panel1.Controls.Add(_protocolBox);
             _split.Panel2.Controls.Add(_dailyBox);
