@@ -46,18 +46,15 @@ namespace LorviVan.Tests
                 All(gateway).OfType<Button>().Single(b => b.Name == "btnWater").PerformClick();
 
                 var workbench = Application.OpenForms.OfType<MainWorkbenchForm>().Single();
-                try
-                {
-                    Assert.True(workbench.Visible);
-                    Assert.False(gateway.Visible);
-                    var ctx = (WorkbenchContext)typeof(MainWorkbenchForm)
-                        .GetField("_ctx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(workbench);
-                    Assert.Equal(Element.Water, ctx.DominantElement);
-                }
-                finally
-                {
-                    workbench.Dispose();
-                }
+                Assert.True(workbench.Visible);
+                Assert.False(gateway.Visible);
+                var ctx = (WorkbenchContext)typeof(MainWorkbenchForm)
+                    .GetField("_ctx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(workbench);
+                Assert.Equal(Element.Water, ctx.DominantElement);
+
+                // Closing the workbench without Exit shows the gateway again.
+                workbench.Close();
+                Assert.True(gateway.Visible);
             }
         }
     }
