@@ -169,7 +169,7 @@ namespace LorviVan.UI.Workbench
         {
             foreach (PictureBox pb in _pictures.Controls.OfType<PictureBox>().ToList())
             {
-                SetPicture(pb, null);
+                NumerologyControl.SetPicture(pb, null);
                 pb.Dispose();
             }
         }
@@ -184,39 +184,9 @@ namespace LorviVan.UI.Workbench
                 BackColor = WorkbenchTheme.HeaderBg,
                 Margin = new Padding(0, 0, 12, 0)
             };
-            SetPicture(pb, path);
+            NumerologyControl.SetPicture(pb, path);
             _toolTip.SetToolTip(pb, tooltip);
             _pictures.Controls.Add(pb);
-        }
-
-        /// <summary>
-        /// Loaded as NumerologyControl.SetPicture does: the old image is disposed, a blank path or
-        /// missing file leaves the box empty, and the file is read into memory so no handle stays
-        /// open.
-        /// </summary>
-        private static void SetPicture(PictureBox pb, string path)
-        {
-            if (pb.Image != null)
-            {
-                var oldImage = pb.Image;
-                pb.Image = null;
-                oldImage.Dispose();
-            }
-
-            if (string.IsNullOrWhiteSpace(path) || !System.IO.File.Exists(path))
-                return;
-
-            try
-            {
-                var bytes = System.IO.File.ReadAllBytes(path);
-                using (var ms = new System.IO.MemoryStream(bytes))
-                {
-                    pb.Image = Image.FromStream(ms);
-                }
-            }
-            catch
-            {
-            }
         }
     }
 }

@@ -131,7 +131,7 @@ namespace LorviVan.UI.Workbench
         {
             card = card ?? new MajorArcana();
             int n = TarotEngine.GetMajorNumber(card);
-            SetPicture(pb, TarotImageCatalog.GetMajorImagePath(_ctx.PreferredDeck, n));
+            NumerologyControl.SetPicture(pb, TarotImageCatalog.GetMajorImagePath(_ctx.PreferredDeck, n));
 
             string mark = MajorSephiraPlacementCatalog.IsDaathMarker(n) ? "Major_DaathMarker"
                 : MajorSephiraPlacementCatalog.IsFoolPath(n) ? "Major_FoolPath"
@@ -175,37 +175,6 @@ namespace LorviVan.UI.Workbench
             panel.Controls.Add(pb);
             panel.Controls.Add(label);
             return panel;
-        }
-
-        /// <summary>
-        /// Loaded as NumerologyControl.SetPicture does: the old image is released, and a blank
-        /// path or missing file leaves the box empty.
-        /// </summary>
-        private static void SetPicture(WinForms.PictureBox pb, string path)
-        {
-            if (pb.Image != null)
-            {
-                var oldImage = pb.Image;
-                pb.Image = null;
-                oldImage.Dispose();
-            }
-
-            if (string.IsNullOrWhiteSpace(path) || !System.IO.File.Exists(path))
-            {
-                return;
-            }
-
-            try
-            {
-                var bytes = System.IO.File.ReadAllBytes(path);
-                using (var ms = new System.IO.MemoryStream(bytes))
-                {
-                    pb.Image = Image.FromStream(ms);
-                }
-            }
-            catch
-            {
-            }
         }
     }
 }

@@ -126,7 +126,7 @@ namespace LorviVan.UI.Workbench
         private void BindCard(WinForms.PictureBox pb, WinForms.Label label, MinorArcana minor)
         {
             // The number-0 placeholder of a failed lookup is no real card, so its box stays blank.
-            SetPicture(pb, minor.CardNumber > 0 ? TarotImageCatalog.GetMinorPipImagePath(_ctx.PreferredDeck, minor.Suit, minor.CardNumber) : null);
+            NumerologyControl.SetPicture(pb, minor.CardNumber > 0 ? TarotImageCatalog.GetMinorPipImagePath(_ctx.PreferredDeck, minor.Suit, minor.CardNumber) : null);
             string tooltip = TarotTooltipTextService.BuildMinorHoverTooltip(minor, _ctx.PreferredDeck);
             _toolTip.SetToolTip(pb, tooltip);
             _toolTip.SetToolTip(label, tooltip);
@@ -165,35 +165,6 @@ namespace LorviVan.UI.Workbench
             panel.Controls.Add(pb);
             panel.Controls.Add(label);
             return panel;
-        }
-
-        /// <summary>
-        /// Loaded as NumerologyControl.SetPicture does: the old image is released first, and a
-        /// blank path or missing file leaves the box empty.
-        /// </summary>
-        private static void SetPicture(WinForms.PictureBox pb, string path)
-        {
-            if (pb.Image != null)
-            {
-                var oldImage = pb.Image;
-                pb.Image = null;
-                oldImage.Dispose();
-            }
-
-            if (string.IsNullOrWhiteSpace(path) || !System.IO.File.Exists(path))
-                return;
-
-            try
-            {
-                var bytes = System.IO.File.ReadAllBytes(path);
-                using (var ms = new System.IO.MemoryStream(bytes))
-                {
-                    pb.Image = Image.FromStream(ms);
-                }
-            }
-            catch
-            {
-            }
         }
     }
 }

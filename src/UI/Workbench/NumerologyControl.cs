@@ -359,7 +359,10 @@ namespace LorviVan.UI.Workbench
             _toolTip.SetToolTip(label, tooltip);
         }
 
-        private static void SetPicture(WinForms.PictureBox pb, string path)
+        /// <summary>
+        /// Also loads the card pictures of the other workbench tabs.
+        /// </summary>
+        internal static void SetPicture(WinForms.PictureBox pb, string path)
         {
             if (pb == null)
             {
