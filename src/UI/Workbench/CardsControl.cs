@@ -120,6 +120,7 @@ namespace LorviVan.UI.Workbench
 
             string majorText = TarotTooltipTextService.BuildMajorTooltip(major, majorNumber, deck);
             string decanText = TarotTooltipTextService.BuildMinorTooltip(daily.DecanArcana, deck);
+            List<string> minorTexts = minors.Select(m => TarotTooltipTextService.BuildMinorTooltip(m, deck)).ToList();
 
             var sb = new StringBuilder();
             sb.AppendLine(LocalizationService.Format("Cards_SunLine", TarotDisplayLocalizer.Zodiac(daily.SunSign.ToString()), TarotEngine.GetDegreeInSign(daily.SunDegree)));
@@ -132,9 +133,9 @@ namespace LorviVan.UI.Workbench
             sb.AppendLine(LocalizationService.GetString("Cards_SectionMinors"));
             if (minors.Count == 0)
                 sb.AppendLine(LocalizationService.GetString("Common_None"));
-            foreach (MinorArcana minor in minors)
+            foreach (string minorText in minorTexts)
             {
-                sb.AppendLine(TarotTooltipTextService.BuildMinorTooltip(minor, deck));
+                sb.AppendLine(minorText);
                 sb.AppendLine();
             }
             sb.AppendLine(LocalizationService.GetString("Cards_SectionDecan"));
@@ -150,8 +151,8 @@ namespace LorviVan.UI.Workbench
             // A placeholder major (number -1) gets no path, so its box stays blank instead of
             // showing card 0.
             AddPicture(majorNumber < 0 ? "" : TarotImageCatalog.GetMajorImagePath(deck, majorNumber), majorText);
-            foreach (MinorArcana minor in minors)
-                AddPicture(MinorImagePath(minor), TarotTooltipTextService.BuildMinorTooltip(minor, deck));
+            for (int i = 0; i < minors.Count; i++)
+                AddPicture(MinorImagePath(minors[i]), minorTexts[i]);
             AddPicture(MinorImagePath(daily.DecanArcana), decanText);
         }
 
