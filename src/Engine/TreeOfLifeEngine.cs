@@ -20,31 +20,31 @@ namespace LorviVan.Engine
         private static TreeOfLifePath PathForNumber(int majorNumber)
             => majorNumber >= 0 && majorNumber <= 21 ? (TreeOfLifePath)(majorNumber + 1) : TreeOfLifePath.None;
 
-        /// <summary>The same layout as the Elements tab's classical tree.</summary>
-        private static readonly Dictionary<TreeOfLifePath, (Sefira From, Sefira To)> Endpoints = new Dictionary<TreeOfLifePath, (Sefira, Sefira)>
+        /// <summary>The classical tree: the two sephirot of each letter path.</summary>
+        private static readonly Dictionary<TreeOfLifePath, TreeOfLifePathEndpoints> ClassicalPathEndpoints = new Dictionary<TreeOfLifePath, TreeOfLifePathEndpoints>
         {
-            { TreeOfLifePath.Aleph, (Sefira.Keter, Sefira.Chokmah) },
-            { TreeOfLifePath.Beth, (Sefira.Keter, Sefira.Binah) },
-            { TreeOfLifePath.Gimel, (Sefira.Keter, Sefira.Tiferet) },
-            { TreeOfLifePath.Dalet, (Sefira.Chokmah, Sefira.Binah) },
-            { TreeOfLifePath.He, (Sefira.Chokmah, Sefira.Tiferet) },
-            { TreeOfLifePath.Vav, (Sefira.Chokmah, Sefira.Chesed) },
-            { TreeOfLifePath.Zayin, (Sefira.Binah, Sefira.Tiferet) },
-            { TreeOfLifePath.Chet, (Sefira.Binah, Sefira.Geburah) },
-            { TreeOfLifePath.Tet, (Sefira.Chesed, Sefira.Geburah) },
-            { TreeOfLifePath.Yod, (Sefira.Chesed, Sefira.Tiferet) },
-            { TreeOfLifePath.Kaf, (Sefira.Chesed, Sefira.Netzach) },
-            { TreeOfLifePath.Lamed, (Sefira.Geburah, Sefira.Tiferet) },
-            { TreeOfLifePath.Mem, (Sefira.Geburah, Sefira.Hod) },
-            { TreeOfLifePath.Nun, (Sefira.Tiferet, Sefira.Netzach) },
-            { TreeOfLifePath.Samekh, (Sefira.Tiferet, Sefira.Yesod) },
-            { TreeOfLifePath.Ayin, (Sefira.Tiferet, Sefira.Hod) },
-            { TreeOfLifePath.Pe, (Sefira.Netzach, Sefira.Hod) },
-            { TreeOfLifePath.Tzade, (Sefira.Netzach, Sefira.Yesod) },
-            { TreeOfLifePath.Qof, (Sefira.Netzach, Sefira.Malkuth) },
-            { TreeOfLifePath.Resh, (Sefira.Hod, Sefira.Yesod) },
-            { TreeOfLifePath.Shin, (Sefira.Hod, Sefira.Malkuth) },
-            { TreeOfLifePath.Tav, (Sefira.Yesod, Sefira.Malkuth) }
+            { TreeOfLifePath.Aleph, new TreeOfLifePathEndpoints(TreeOfLifePath.Aleph, Sefira.Keter, Sefira.Chokmah) },
+            { TreeOfLifePath.Beth, new TreeOfLifePathEndpoints(TreeOfLifePath.Beth, Sefira.Keter, Sefira.Binah) },
+            { TreeOfLifePath.Gimel, new TreeOfLifePathEndpoints(TreeOfLifePath.Gimel, Sefira.Keter, Sefira.Tiferet) },
+            { TreeOfLifePath.Dalet, new TreeOfLifePathEndpoints(TreeOfLifePath.Dalet, Sefira.Chokmah, Sefira.Binah) },
+            { TreeOfLifePath.He, new TreeOfLifePathEndpoints(TreeOfLifePath.He, Sefira.Chokmah, Sefira.Tiferet) },
+            { TreeOfLifePath.Vav, new TreeOfLifePathEndpoints(TreeOfLifePath.Vav, Sefira.Chokmah, Sefira.Chesed) },
+            { TreeOfLifePath.Zayin, new TreeOfLifePathEndpoints(TreeOfLifePath.Zayin, Sefira.Binah, Sefira.Tiferet) },
+            { TreeOfLifePath.Chet, new TreeOfLifePathEndpoints(TreeOfLifePath.Chet, Sefira.Binah, Sefira.Geburah) },
+            { TreeOfLifePath.Tet, new TreeOfLifePathEndpoints(TreeOfLifePath.Tet, Sefira.Chesed, Sefira.Geburah) },
+            { TreeOfLifePath.Yod, new TreeOfLifePathEndpoints(TreeOfLifePath.Yod, Sefira.Chesed, Sefira.Tiferet) },
+            { TreeOfLifePath.Kaf, new TreeOfLifePathEndpoints(TreeOfLifePath.Kaf, Sefira.Chesed, Sefira.Netzach) },
+            { TreeOfLifePath.Lamed, new TreeOfLifePathEndpoints(TreeOfLifePath.Lamed, Sefira.Geburah, Sefira.Tiferet) },
+            { TreeOfLifePath.Mem, new TreeOfLifePathEndpoints(TreeOfLifePath.Mem, Sefira.Geburah, Sefira.Hod) },
+            { TreeOfLifePath.Nun, new TreeOfLifePathEndpoints(TreeOfLifePath.Nun, Sefira.Tiferet, Sefira.Netzach) },
+            { TreeOfLifePath.Samekh, new TreeOfLifePathEndpoints(TreeOfLifePath.Samekh, Sefira.Tiferet, Sefira.Yesod) },
+            { TreeOfLifePath.Ayin, new TreeOfLifePathEndpoints(TreeOfLifePath.Ayin, Sefira.Tiferet, Sefira.Hod) },
+            { TreeOfLifePath.Pe, new TreeOfLifePathEndpoints(TreeOfLifePath.Pe, Sefira.Netzach, Sefira.Hod) },
+            { TreeOfLifePath.Tzade, new TreeOfLifePathEndpoints(TreeOfLifePath.Tzade, Sefira.Netzach, Sefira.Yesod) },
+            { TreeOfLifePath.Qof, new TreeOfLifePathEndpoints(TreeOfLifePath.Qof, Sefira.Netzach, Sefira.Malkuth) },
+            { TreeOfLifePath.Resh, new TreeOfLifePathEndpoints(TreeOfLifePath.Resh, Sefira.Hod, Sefira.Yesod) },
+            { TreeOfLifePath.Shin, new TreeOfLifePathEndpoints(TreeOfLifePath.Shin, Sefira.Hod, Sefira.Malkuth) },
+            { TreeOfLifePath.Tav, new TreeOfLifePathEndpoints(TreeOfLifePath.Tav, Sefira.Yesod, Sefira.Malkuth) }
         };
 
         public static TarotCoordinate GetMajorCoordinate(MajorArcana major)
@@ -89,9 +89,7 @@ namespace LorviVan.Engine
         /// <summary>None and any value outside the table give Unknown().</summary>
         public static TreeOfLifePathEndpoints GetEndpoints(TreeOfLifePath path)
         {
-            return Endpoints.TryGetValue(path, out var ep)
-                ? new TreeOfLifePathEndpoints(path, ep.From, ep.To)
-                : TreeOfLifePathEndpoints.Unknown();
+            return ClassicalPathEndpoints.TryGetValue(path, out var ep) ? ep : TreeOfLifePathEndpoints.Unknown();
         }
 
         /// <summary>

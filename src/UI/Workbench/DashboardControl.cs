@@ -1279,7 +1279,7 @@ namespace LorviVan.UI.Workbench
                 LocalizationService.Format("Dashboard_AlchemicalProcessLine", TarotDisplayLocalizer.AlchemicalProcess(p.AlchemicalProcess));
         }
 
-        private static string FormatMinor(MinorArcana minor)
+        internal static string FormatMinor(MinorArcana minor)
         {
             if (minor == null) return LocalizationService.GetString("Common_Unknown");
             // Numbers of 0 or below mean "suit only" and show a localized suit placeholder instead

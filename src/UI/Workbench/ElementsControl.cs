@@ -53,32 +53,6 @@ namespace LorviVan.UI.Workbench
             { 21, TreeOfLifePath.Tav }
         };
 
-        private static readonly Dictionary<TreeOfLifePath, TreeOfLifePathEndpoints> ClassicalPathEndpoints = new Dictionary<TreeOfLifePath, TreeOfLifePathEndpoints>
-        {
-            { TreeOfLifePath.Aleph, new TreeOfLifePathEndpoints(TreeOfLifePath.Aleph, Sefira.Keter, Sefira.Chokmah) },
-            { TreeOfLifePath.Beth, new TreeOfLifePathEndpoints(TreeOfLifePath.Beth, Sefira.Keter, Sefira.Binah) },
-            { TreeOfLifePath.Gimel, new TreeOfLifePathEndpoints(TreeOfLifePath.Gimel, Sefira.Keter, Sefira.Tiferet) },
-            { TreeOfLifePath.Dalet, new TreeOfLifePathEndpoints(TreeOfLifePath.Dalet, Sefira.Chokmah, Sefira.Binah) },
-            { TreeOfLifePath.He, new TreeOfLifePathEndpoints(TreeOfLifePath.He, Sefira.Chokmah, Sefira.Tiferet) },
-            { TreeOfLifePath.Vav, new TreeOfLifePathEndpoints(TreeOfLifePath.Vav, Sefira.Chokmah, Sefira.Chesed) },
-            { TreeOfLifePath.Zayin, new TreeOfLifePathEndpoints(TreeOfLifePath.Zayin, Sefira.Binah, Sefira.Tiferet) },
-            { TreeOfLifePath.Chet, new TreeOfLifePathEndpoints(TreeOfLifePath.Chet, Sefira.Binah, Sefira.Geburah) },
-            { TreeOfLifePath.Tet, new TreeOfLifePathEndpoints(TreeOfLifePath.Tet, Sefira.Chesed, Sefira.Geburah) },
-            { TreeOfLifePath.Yod, new TreeOfLifePathEndpoints(TreeOfLifePath.Yod, Sefira.Chesed, Sefira.Tiferet) },
-            { TreeOfLifePath.Kaf, new TreeOfLifePathEndpoints(TreeOfLifePath.Kaf, Sefira.Chesed, Sefira.Netzach) },
-            { TreeOfLifePath.Lamed, new TreeOfLifePathEndpoints(TreeOfLifePath.Lamed, Sefira.Geburah, Sefira.Tiferet) },
-            { TreeOfLifePath.Mem, new TreeOfLifePathEndpoints(TreeOfLifePath.Mem, Sefira.Geburah, Sefira.Hod) },
-            { TreeOfLifePath.Nun, new TreeOfLifePathEndpoints(TreeOfLifePath.Nun, Sefira.Tiferet, Sefira.Netzach) },
-            { TreeOfLifePath.Samekh, new TreeOfLifePathEndpoints(TreeOfLifePath.Samekh, Sefira.Tiferet, Sefira.Yesod) },
-            { TreeOfLifePath.Ayin, new TreeOfLifePathEndpoints(TreeOfLifePath.Ayin, Sefira.Tiferet, Sefira.Hod) },
-            { TreeOfLifePath.Pe, new TreeOfLifePathEndpoints(TreeOfLifePath.Pe, Sefira.Netzach, Sefira.Hod) },
-            { TreeOfLifePath.Tzade, new TreeOfLifePathEndpoints(TreeOfLifePath.Tzade, Sefira.Netzach, Sefira.Yesod) },
-            { TreeOfLifePath.Qof, new TreeOfLifePathEndpoints(TreeOfLifePath.Qof, Sefira.Netzach, Sefira.Malkuth) },
-            { TreeOfLifePath.Resh, new TreeOfLifePathEndpoints(TreeOfLifePath.Resh, Sefira.Hod, Sefira.Yesod) },
-            { TreeOfLifePath.Shin, new TreeOfLifePathEndpoints(TreeOfLifePath.Shin, Sefira.Hod, Sefira.Malkuth) },
-            { TreeOfLifePath.Tav, new TreeOfLifePathEndpoints(TreeOfLifePath.Tav, Sefira.Yesod, Sefira.Malkuth) }
-        };
-
         // ---------------- UI ----------------
         private Panel _host;
         private Panel _header;
@@ -1092,14 +1066,12 @@ namespace LorviVan.UI.Workbench
         }
 
         /// <summary>
-        /// Paths found in the local table use those endpoints. Any other path falls back to the
-        /// engine's endpoints.
+        /// The classical path table lives in the engine, which the tree control and the dashboard
+        /// also read.
         /// </summary>
         private static TreeOfLifePathEndpoints GetClassicalEndpoints(TreeOfLifePath path)
         {
-            return ClassicalPathEndpoints.TryGetValue(path, out var ep)
-                ? ep
-                : LorviVan.Engine.TreeOfLifeEngine.GetEndpoints(path);
+            return LorviVan.Engine.TreeOfLifeEngine.GetEndpoints(path);
         }
 
         private TarotResolutionResult ResolveStandardForElementGate(Element elementGate)
@@ -1284,7 +1256,7 @@ namespace LorviVan.UI.Workbench
             }
         }
 
-        private static TarotSuit ElementToSuit(Element e) { switch (e) { case Element.Fire: return TarotSuit.Wands; case Element.Water: return TarotSuit.Cups; case Element.Air: return TarotSuit.Swords; case Element.Earth: return TarotSuit.Pentacles; default: return TarotSuit.Cups; } }
+        internal static TarotSuit ElementToSuit(Element e) { switch (e) { case Element.Fire: return TarotSuit.Wands; case Element.Water: return TarotSuit.Cups; case Element.Air: return TarotSuit.Swords; case Element.Earth: return TarotSuit.Pentacles; default: return TarotSuit.Cups; } }
         private static string GetSuitLabel(TarotSuit suit) { switch (suit) { case TarotSuit.Wands: return LocalizationService.GetString("Elements_SuitWands"); case TarotSuit.Cups: return LocalizationService.GetString("Elements_SuitCups"); case TarotSuit.Swords: return LocalizationService.GetString("Elements_SuitSwords"); case TarotSuit.Pentacles: return LocalizationService.GetString("Elements_SuitPentacles"); default: return suit.ToString(); } }
         private static string GetCourtRankLabel(CourtRank rank) { switch (rank) { case CourtRank.Page: return LocalizationService.GetString("Elements_CourtPage"); case CourtRank.Knight: return LocalizationService.GetString("Elements_CourtKnight"); case CourtRank.Queen: return LocalizationService.GetString("Elements_CourtQueen"); case CourtRank.King: return LocalizationService.GetString("Elements_CourtKing"); default: return rank.ToString(); } }
         private static string GetElementLabel(Element element) { switch (element) { case Element.Fire: return LocalizationService.GetString("Elements_ElementFire"); case Element.Water: return LocalizationService.GetString("Elements_ElementWater"); case Element.Air: return LocalizationService.GetString("Elements_ElementAir"); case Element.Earth: return LocalizationService.GetString("Elements_ElementEarth"); case Element.Spirit: return LocalizationService.GetString("Elements_ElementSpirit"); default: return element.ToString(); } }

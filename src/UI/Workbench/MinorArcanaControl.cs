@@ -105,7 +105,9 @@ namespace LorviVan.UI.Workbench
             AppendDecan(sb, "Minor_BirthLine", birthDecan, birthMinor);
             AppendDecan(sb, "Minor_CurrentLine", currentDecan, currentMinor);
 
-            var suit = SuitFor(_ctx.DominantElement);
+            // As ElementsControl picks the working suit; Spirit has no spirit-element choice on
+            // this tab, so it takes ElementsControl's no-selection suit, Cups, as None does.
+            var suit = ElementsControl.ElementToSuit(_ctx.DominantElement);
             sb.AppendLine(LocalizationService.Format("Minor_SuitLine", TarotDisplayLocalizer.Suit(suit), TarotDisplayLocalizer.Element(_ctx.DominantElement.ToString())));
             foreach (var pip in MinorArcanaCatalog.GetBySuit(suit).Where(m => m.CardNumber <= 10))
                 sb.AppendLine("  " + TarotDisplayLocalizer.MinorName(pip));
@@ -118,7 +120,7 @@ namespace LorviVan.UI.Workbench
         private void AppendDecan(StringBuilder sb, string key, Decan decan, MinorArcana minor)
         {
             string decanText = LocalizationService.Format("Planetary_DecanFormat", decan.Degree, TarotDisplayLocalizer.Planet(decan.RulingPlanet));
-            sb.AppendLine(LocalizationService.Format(key, decanText, FormatMinor(minor)));
+            sb.AppendLine(LocalizationService.Format(key, decanText, DashboardControl.FormatMinor(minor)));
             sb.AppendLine(TarotTooltipTextService.BuildMinorTooltip(minor, _ctx.PreferredDeck));
             sb.AppendLine();
         }
@@ -130,30 +132,6 @@ namespace LorviVan.UI.Workbench
             string tooltip = TarotTooltipTextService.BuildMinorHoverTooltip(minor, _ctx.PreferredDeck);
             _toolTip.SetToolTip(pb, tooltip);
             _toolTip.SetToolTip(label, tooltip);
-        }
-
-        /// <summary>
-        /// As Dashboard's FormatMinor: a card numbered 0 or below shows the suit placeholder.
-        /// </summary>
-        private static string FormatMinor(MinorArcana minor)
-        {
-            if (minor.CardNumber <= 0) return LocalizationService.Format("Common_SuitPlaceholder", TarotDisplayLocalizer.Suit(minor.Suit));
-            return TarotDisplayLocalizer.MinorName(minor);
-        }
-
-        /// <summary>
-        /// As ElementsControl picks the working suit. Spirit has no spirit-element choice on this
-        /// tab, so it takes ElementsControl's no-selection suit, Cups, as None does.
-        /// </summary>
-        private static TarotSuit SuitFor(Element element)
-        {
-            switch (element)
-            {
-                case Element.Fire: return TarotSuit.Wands;
-                case Element.Air: return TarotSuit.Swords;
-                case Element.Earth: return TarotSuit.Pentacles;
-                default: return TarotSuit.Cups;
-            }
         }
 
         private static WinForms.Panel BuildCardPanel(out WinForms.PictureBox pb, out WinForms.Label label)
