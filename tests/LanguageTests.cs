@@ -1,6 +1,9 @@
 using LorviVan.Services;
 using Xunit;
 
+// Tests read and set the one process-wide language, so no two test classes run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LorviVan.Tests
 {
     [Collection("Culture")]

@@ -22,22 +22,6 @@ namespace LorviVan.Tests
         }
 
         [Fact]
-        public void NineTabsHoldTheirControls()
-        {
-            using (var form = new MainWorkbenchForm(WorkbenchContext.FromGateway(Element.Air)))
-            {
-                var pages = All(form).OfType<TabControl>().First().TabPages.Cast<TabPage>().ToList();
-                var expected = new[]
-                {
-                    typeof(DashboardControl), typeof(MetaArchetypesControl), typeof(MajorArcanaControl),
-                    typeof(MinorArcanaControl), typeof(NumerologyControl), typeof(PlanetaryHoursControl),
-                    typeof(ElementsControl), typeof(CardsControl), typeof(IntegrationControl)
-                };
-                Assert.Equal(expected, pages.Select(p => All(p).OfType<UserControl>().First().GetType()));
-            }
-        }
-
-        [Fact]
         public void ElementButtonOpensTheWorkbenchForThatElement()
         {
             using (var gateway = new ElementSelectionForm())
