@@ -865,7 +865,7 @@ namespace LorviVan.UI.Workbench
             var highlightedPaths = new List<TreeOfLifePath>();
             foreach (var line in lines)
             {
-                // The card name is the text before the first '|'. If the lookup throws,
+                // The card name is the text before the first '|'. If the name lookup finds no major,
                 // TryGetMajorNumber falls back to a leading number in the name.
                 var cardName = line.Split('|')[0].Trim(); int majorNumber = TryGetMajorNumber(cardName);
                 var path = ParsePathToken(line); if (!path.HasValue) continue; highlightedPaths.Add(path.Value);
@@ -897,7 +897,7 @@ namespace LorviVan.UI.Workbench
         private void ApplyCourtOverlay()
         {
             var suit = GetWorkingSuit();
-            // The Classical deck uses Princess and Prince labels for the Page and Knight ranks,
+            // The Golden Dawn deck uses Princess and Prince labels for the Page and Knight ranks,
             // while the image lookup keeps using the rank enum.
             var ranks = new[]
             {
@@ -1328,8 +1328,8 @@ namespace LorviVan.UI.Workbench
         private static int Clamp(int v, int min, int max) { if (v < min) return min; if (v > max) return max; return v; }
 
         /// <summary>
-        /// Name lookup comes first. If it throws, a leading number in the name is clamped to 0–21.
-        /// Without such a number, the lookup runs again and its exception propagates.
+        /// Name lookup comes first. If it gives -1 or throws, a leading number in the name is clamped to 0–21.
+        /// Without such a number, -1 is returned.
         /// </summary>
         private int TryGetMajorNumber(string cardName) { int byName = -1; try { byName = TarotEngine.GetMajorNumber(cardName); } catch { } if (byName >= 0) return byName; var m = Regex.Match(cardName ?? string.Empty, @"^\s*(\d{1,2})\b"); if (m.Success && int.TryParse(m.Groups[1].Value, out int n)) return Clamp(n, 0, 21); return byName; }
         /// <summary>

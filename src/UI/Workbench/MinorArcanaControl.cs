@@ -61,7 +61,7 @@ namespace LorviVan.UI.Workbench
             root.Controls.Add(page);
             Controls.Add(root);
 
-            ApplyTexts();
+            ApplyLocalization();
             Bind();
             _ctx.Changed += (s, e) => Bind();
             LocalizationService.LanguageChanged += OnLanguageChanged;
@@ -79,11 +79,11 @@ namespace LorviVan.UI.Workbench
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {
-            ApplyTexts();
+            ApplyLocalization();
             Bind();
         }
 
-        private void ApplyTexts()
+        private void ApplyLocalization()
         {
             _title.Text = LocalizationService.GetString("Minor_Title");
             _subtitle.Text = LocalizationService.GetString("Minor_Subtitle");
