@@ -78,7 +78,7 @@ namespace LorviVan.UI.Workbench
             _toolbar = new Panel
             {
                 Dock = DockStyle.Top,
-                Height = 74,
+                Height = 106,
                 BackColor = WorkbenchTheme.HeaderBg,
                 Padding = new Padding(14, 10, 14, 10)
             };
