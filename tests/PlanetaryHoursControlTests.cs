@@ -32,6 +32,20 @@ namespace LorviVan.Tests
         }
 
         [Fact]
+        public void WhereSunriseOrSunsetFallsOnAnotherUtcDayTheHoursRunInOrder()
+        {
+            // Tokyo's sunrise lies on the UTC day before, Honolulu's sunset on the UTC day after.
+            var date = new DateTime(2026, 12, 13, 12, 0, 0, DateTimeKind.Utc);
+            foreach (var (lat, lon) in new[] { (35.6762, 139.6503), (21.3069, -157.8583) })
+            {
+                var hours = PlanetaryHourEngine.BuildDailyHours(new UserProfile { Location = new Location(lat, lon, date) }, date);
+                Assert.Equal(SunCalculator.SunriseLocal(date, lat, lon).TimeOfDay, hours[0].StartTime.TimeOfDay);
+                Assert.All(hours, h => Assert.True(h.EndTime > h.StartTime));
+                Assert.True(hours.Where(h => h.IsDayHour).Max(h => h.EndTime) <= hours.Where(h => !h.IsDayHour).Min(h => h.StartTime));
+            }
+        }
+
+        [Fact]
         public void WithoutALocationShowsTheNoHoursLine()
         {
             using (var control = new PlanetaryHoursControl(WorkbenchContext.FromGateway(Element.Fire)))

@@ -55,6 +55,14 @@ namespace LorviVan.Engine
 
             var sunrise = SunCalculator.SunriseLocal(anchorDate, profile.Location.Latitude, profile.Location.Longitude);
             var sunset = SunCalculator.SunsetLocal(anchorDate, profile.Location.Latitude, profile.Location.Longitude);
+            // Both events fall on the anchor's UTC day. Where one of them belongs to another UTC day,
+            // sunset comes before sunrise: east of Greenwich sunrise is a day earlier, west of it
+            // sunset is a day later.
+            if (sunset < sunrise)
+            {
+                if (profile.Location.Longitude > 0) sunrise = sunrise.AddDays(-1);
+                else sunset = sunset.AddDays(1);
+            }
 
             var dayDiff = sunset - sunrise;
             // Night runs from sunset to the same sunrise plus one day, not to the next day's
