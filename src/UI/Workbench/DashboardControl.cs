@@ -67,6 +67,10 @@ namespace LorviVan.UI.Workbench
         private bool _skipNextContextLoad;
         private Location _autoDetectedLocation;
         private readonly CancellationTokenSource _autoLocationCts = new CancellationTokenSource();
+        // Mono answers InvokeRequired with false on every thread until CreateHandle returns, and a
+        // quick lookup can answer while this control and its children are still being created, so
+        // the lookup's callbacks also compare the thread with the one that built the control.
+        private readonly Thread _uiThread = Thread.CurrentThread;
 
         public DashboardControl(WorkbenchContext ctx)
         {
@@ -631,7 +635,7 @@ namespace LorviVan.UI.Workbench
                 return;
             }
 
-            if (InvokeRequired)
+            if (InvokeRequired || Thread.CurrentThread != _uiThread)
             {
                 if (IsHandleCreated)
                 {
@@ -770,7 +774,7 @@ namespace LorviVan.UI.Workbench
                 return;
             }
 
-            if (InvokeRequired)
+            if (InvokeRequired || Thread.CurrentThread != _uiThread)
             {
                 if (IsHandleCreated)
                 {

@@ -1,0 +1,38 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using LorviVan.Entities;
+using LorviVan.Enum;
+using LorviVan.UI.Workbench;
+using Xunit;
+
+namespace LorviVan.Tests
+{
+    public class DashboardControlTests
+    {
+        [Fact]
+        public void ALocationDetectedWhileTheDashboardIsBeingCreatedIsAppliedOnTheUiThread()
+        {
+            var ctx = WorkbenchContext.FromGateway(Element.Fire);
+            Thread appliedOn = null;
+            ctx.Changed += (s, e) => appliedOn = Thread.CurrentThread;
+            var apply = typeof(DashboardControl).GetMethod("ApplyAutoDetectedLocation", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            using (var form = new Form())
+            {
+                var dashboard = new DashboardControl(ctx) { Dock = DockStyle.Fill };
+                // The lookup's answer comes back from a pool thread while the handles are still being made.
+                dashboard.HandleCreated += (s, e) =>
+                    Task.Run(() => apply.Invoke(dashboard, new object[] { new Location(52.52, 13.405, DateTime.Now) })).Wait(5000);
+                form.Controls.Add(dashboard);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(52.52, ctx.User.Location.Latitude);
+                Assert.Same(Thread.CurrentThread, appliedOn);
+            }
+        }
+    }
+}
