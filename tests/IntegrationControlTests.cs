@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using LorviVan.Enum;
 using LorviVan.UI.Workbench;
@@ -13,9 +14,7 @@ namespace LorviVan.Tests
         {
             using (var control = new IntegrationControl(WorkbenchContext.FromGateway(Element.Fire), 0.5f) { Size = new Size(1000, 600) })
             {
-                Button refresh = null;
-                void Find(Control parent) { foreach (Control c in parent.Controls) { if (c is Button b) refresh = b; Find(c); } }
-                Find(control);
+                var refresh = WorkbenchTests.All(control).OfType<Button>().Single();
                 Assert.True(refresh.Bottom <= refresh.Parent.ClientSize.Height, $"button bottom {refresh.Bottom}, panel height {refresh.Parent.ClientSize.Height}");
             }
         }

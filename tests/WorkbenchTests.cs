@@ -12,7 +12,7 @@ namespace LorviVan.Tests
 {
     public class WorkbenchTests
     {
-        private static IEnumerable<Control> All(Control root)
+        internal static IEnumerable<Control> All(Control root)
         {
             foreach (Control c in root.Controls)
             {

@@ -29,27 +29,6 @@ namespace LorviVan.UI.Workbench
             // A null context falls back to one built from Element.None, so the rest of the control
             // can read _ctx without null checks.
             _ctx = ctx ?? WorkbenchContext.FromGateway(Element.None);
-            BackColor = WorkbenchTheme.Bg;
-            ForeColor = WorkbenchTheme.Fg;
-            Font = WorkbenchTheme.UiFont;
-
-            var root = new Panel { Dock = DockStyle.Fill, Padding = new Padding(18), BackColor = WorkbenchTheme.Bg };
-            var page = new Panel { Dock = DockStyle.Fill, Padding = new Padding(18), BackColor = WorkbenchTheme.CardBg };
-
-            _title = new Label
-            {
-                Dock = DockStyle.Top,
-                Height = 30,
-                Font = WorkbenchTheme.SectionFont,
-                ForeColor = WorkbenchTheme.Fg
-            };
-            _subtitle = new Label
-            {
-                Dock = DockStyle.Top,
-                Height = 24,
-                Font = WorkbenchTheme.UiFont,
-                ForeColor = WorkbenchTheme.FgMuted
-            };
             _pictures = new FlowLayoutPanel
             {
                 Dock = DockStyle.Top,
@@ -58,28 +37,8 @@ namespace LorviVan.UI.Workbench
                 WrapContents = false,
                 BackColor = WorkbenchTheme.CardBg
             };
-            _text = new TextBox
-            {
-                Dock = DockStyle.Fill,
-                Multiline = true,
-                ReadOnly = true,
-                ScrollBars = ScrollBars.Vertical,
-                BorderStyle = BorderStyle.None,
-                BackColor = WorkbenchTheme.CardBg,
-                ForeColor = WorkbenchTheme.FgMuted,
-                Font = new Font("Consolas", 10f, FontStyle.Regular),
-                WordWrap = true
-            };
             _toolTip = new ToolTip { AutoPopDelay = 10000, InitialDelay = 200, ShowAlways = true };
-
-            // Controls docked Top stack in reverse order of adding: title, subtitle, pictures,
-            // then the text fills what is left.
-            page.Controls.Add(_text);
-            page.Controls.Add(_pictures);
-            page.Controls.Add(_subtitle);
-            page.Controls.Add(_title);
-            root.Controls.Add(page);
-            Controls.Add(root);
+            _text = WorkbenchPage.Build(this, true, WorkbenchTheme.UiFont, new Font("Consolas", 10f, FontStyle.Regular), _pictures, out _title, out _subtitle);
 
             ApplyLocalization();
             _ctx.Changed += (s, e) => Bind();

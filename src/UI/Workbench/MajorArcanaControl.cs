@@ -28,30 +28,6 @@ namespace LorviVan.UI.Workbench
         public MajorArcanaControl(WorkbenchContext ctx)
         {
             _ctx = ctx ?? WorkbenchContext.FromGateway(Element.None);
-            BackColor = WorkbenchTheme.Bg;
-            ForeColor = WorkbenchTheme.Fg;
-            Font = WorkbenchTheme.UiFont;
-
-            var page = new WinForms.Panel
-            {
-                Dock = WinForms.DockStyle.Fill,
-                Padding = new WinForms.Padding(18),
-                BackColor = WorkbenchTheme.CardBg
-            };
-            _title = new WinForms.Label
-            {
-                Dock = WinForms.DockStyle.Top,
-                Height = 30,
-                Font = WorkbenchTheme.SectionFont,
-                ForeColor = WorkbenchTheme.Fg
-            };
-            _subtitle = new WinForms.Label
-            {
-                Dock = WinForms.DockStyle.Top,
-                Height = 24,
-                Font = WorkbenchTheme.SubtitleFont,
-                ForeColor = WorkbenchTheme.FgMuted
-            };
             var cards = new WinForms.FlowLayoutPanel
             {
                 Dock = WinForms.DockStyle.Top,
@@ -60,26 +36,7 @@ namespace LorviVan.UI.Workbench
             };
             cards.Controls.Add(BuildCardPanel(out _pbBirth, out _birthLabel));
             cards.Controls.Add(BuildCardPanel(out _pbCurrent, out _currentLabel));
-            _text = new WinForms.TextBox
-            {
-                Dock = WinForms.DockStyle.Fill,
-                Multiline = true,
-                ReadOnly = true,
-                ScrollBars = WinForms.ScrollBars.Vertical,
-                BorderStyle = WinForms.BorderStyle.None,
-                BackColor = WorkbenchTheme.CardBg,
-                ForeColor = WorkbenchTheme.FgMuted,
-                Font = new Font("Consolas", 10f, FontStyle.Regular),
-                WordWrap = true
-            };
-
-            // Controls docked Top stack in reverse order of adding: title, subtitle, the two
-            // cards, and the text fills what is left.
-            page.Controls.Add(_text);
-            page.Controls.Add(cards);
-            page.Controls.Add(_subtitle);
-            page.Controls.Add(_title);
-            Controls.Add(page);
+            _text = WorkbenchPage.Build(this, false, WorkbenchTheme.SubtitleFont, new Font("Consolas", 10f, FontStyle.Regular), cards, out _title, out _subtitle);
 
             ApplyLocalization();
             _ctx.Changed += (s, e) => Bind();

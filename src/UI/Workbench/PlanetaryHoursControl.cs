@@ -23,32 +23,7 @@ namespace LorviVan.UI.Workbench
         public PlanetaryHoursControl(WorkbenchContext ctx)
         {
             _ctx = ctx ?? WorkbenchContext.FromGateway(Element.None);
-            BackColor = WorkbenchTheme.Bg;
-            ForeColor = WorkbenchTheme.Fg;
-            Font = WorkbenchTheme.UiFont;
-
-            var root = new WinForms.Panel { Dock = WinForms.DockStyle.Fill, Padding = new WinForms.Padding(18) };
-            var page = new WinForms.Panel { Dock = WinForms.DockStyle.Fill, Padding = new WinForms.Padding(18), BackColor = WorkbenchTheme.CardBg };
-            _title = new WinForms.Label { Dock = WinForms.DockStyle.Top, Height = 30, Font = WorkbenchTheme.SectionFont, ForeColor = WorkbenchTheme.Fg };
-            _subtitle = new WinForms.Label { Dock = WinForms.DockStyle.Top, Height = 24, Font = WorkbenchTheme.SubtitleFont, ForeColor = WorkbenchTheme.FgMuted };
-            _text = new WinForms.TextBox
-            {
-                Dock = WinForms.DockStyle.Fill,
-                Multiline = true,
-                ReadOnly = true,
-                ScrollBars = WinForms.ScrollBars.Vertical,
-                BorderStyle = WinForms.BorderStyle.None,
-                BackColor = WorkbenchTheme.CardBg,
-                ForeColor = WorkbenchTheme.FgMuted,
-                Font = WorkbenchTheme.UiFont
-            };
-
-            // Top-docked controls stack in reverse order of adding: title, subtitle, then the text.
-            page.Controls.Add(_text);
-            page.Controls.Add(_subtitle);
-            page.Controls.Add(_title);
-            root.Controls.Add(page);
-            Controls.Add(root);
+            _text = WorkbenchPage.Build(this, true, WorkbenchTheme.SubtitleFont, WorkbenchTheme.UiFont, null, out _title, out _subtitle);
 
             ApplyLocalization();
             Bind();
