@@ -70,11 +70,12 @@ namespace LorviVan.Engine
                 // Sun never rises on that day (polar night)
                 return new DateTime(d.Year, d.Month, d.Day, 0, 0, 0, DateTimeKind.Utc);
             }
-            // In polar night the event is pinned to 00:00 UTC. In polar day it is pinned to
-            // 23:59:59 UTC. Either way the day length becomes 0 or almost 24 hours.
+            // In polar night the event is pinned to 00:00 UTC. In polar day sunrise is pinned to
+            // 00:00 and sunset to 23:59:59 UTC. So the day length becomes 0 or almost 24 hours.
             if (cosH < -1)
             {
-                // Sun never sets (polar day) -> return end-of-day
+                // Sun never sets (polar day) -> sunrise at start of day, sunset at end of day
+                if (sunrise) return new DateTime(d.Year, d.Month, d.Day, 0, 0, 0, DateTimeKind.Utc);
                 return new DateTime(d.Year, d.Month, d.Day, 23, 59, 59, DateTimeKind.Utc);
             }
 

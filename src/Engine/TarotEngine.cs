@@ -348,7 +348,7 @@ public class TarotEngine
         if (string.IsNullOrWhiteSpace(name))
             return string.Empty;
 
-        if (IsSoulAlias(name))
+        if (IsSoulAlias(name.Trim()))
             return "The Soul";
 
         return name.Trim();
@@ -359,8 +359,8 @@ public class TarotEngine
         if (string.IsNullOrWhiteSpace(name))
             return false;
 
-        // "The Fool", "Fool", "The Soul" and "Soul" all mean card 0 regardless of case. Leading or
-        // trailing spaces are not trimmed before this test.
+        // "The Fool", "Fool", "The Soul" and "Soul" all mean card 0 regardless of case.
+        // NormalizeMajorNameAlias trims leading and trailing spaces before this test.
         return string.Equals(name, "The Fool", StringComparison.OrdinalIgnoreCase)
                || string.Equals(name, "Fool", StringComparison.OrdinalIgnoreCase)
                || string.Equals(name, "The Soul", StringComparison.OrdinalIgnoreCase)
@@ -746,11 +746,11 @@ public class TarotEngine
 
         // Catalog values replace built-in ones field by field, and an empty catalog list keeps the
         // built-in list. The lists are copied into new ones, so the returned card does not share
-        // the catalog's list objects.
+        // the catalog's list objects. The catalog has no Hebrew anchor, so the built-in one stays.
         var tags = contentCard.Tags.Count > 0 ? contentCard.Tags : card.Tags;
         var planets = contentCard.Planets.Count > 0 ? contentCard.Planets : card.Planets;
 
-        return new MajorArcana(cardName, new List<string>(tags), new List<Planet>(planets));
+        return new MajorArcana(cardName, new List<string>(tags), new List<Planet>(planets)) { Anchor = card.Anchor };
     }
 
     private static MinorArcana ApplyContent(MinorArcana? card)

@@ -16,7 +16,7 @@ namespace LorviVan.Services
     public static class TarotContentLoader
     {
         private static readonly object SyncLock = new object();
-        private static bool _attemptedLoad;
+        private static volatile bool _attemptedLoad;
         private static bool _isAvailable;
         private static TarotContentCatalog _cachedCatalog = new TarotContentCatalog();
         private static TarotContentDocument _cachedDocument = new TarotContentDocument();
@@ -62,8 +62,8 @@ namespace LorviVan.Services
         }
 
         /// <summary>
-        /// Double-checked lock: the unlocked read skips the lock after the first call, and the read
-        /// inside the lock stops a second thread from loading again.
+        /// Double-checked lock: the unlocked read skips the lock once a load has finished, and the
+        /// read inside the lock stops a second thread from loading again.
         /// </summary>
         private static void EnsureLoaded()
         {
@@ -79,9 +79,9 @@ namespace LorviVan.Services
                     return;
                 }
 
-                // This is set before the file is read, so a missing file or a parse failure is
-                // remembered and not retried on later calls.
-                _attemptedLoad = true;
+                // This is set only once the caches are filled, so a thread that skips the lock never
+                // reads them half-loaded; a missing file or a parse failure is still remembered and
+                // not retried on later calls.
                 _cachedCatalog = new TarotContentCatalog();
                 _cachedDocument = new TarotContentDocument();
 
@@ -89,6 +89,7 @@ namespace LorviVan.Services
                 if (!File.Exists(contentPath))
                 {
                     _isAvailable = false;
+                    _attemptedLoad = true;
                     return;
                 }
 
@@ -128,6 +129,8 @@ namespace LorviVan.Services
                     _cachedDocument = new TarotContentDocument();
                     _isAvailable = false;
                 }
+
+                _attemptedLoad = true;
             }
         }
 

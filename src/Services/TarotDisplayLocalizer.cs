@@ -342,7 +342,7 @@ namespace LorviVan.Services
         /// <summary>
         /// Splits an English list such as "order, form, and will" into items, translates each, and
         /// rejoins them with the target language's "and". Example: "order, form, and will" gives
-        /// three items, rendered in Dutch as "X, Y, en Z" with no comma before the final "and".
+        /// three items, rendered in Dutch as "X, Y en Z" with no comma before the final "and".
         /// </summary>
         private static string TranslateConceptPhrase(string phrase)
         {
@@ -360,7 +360,7 @@ namespace LorviVan.Services
             if (parts.Count == 2) return JoinTwo(parts[0], parts[1]);
             // With three or more items, all but the last are joined by commas, then the language's
             // "and" comes before the last item.
-            return string.Join(", ", parts.Take(parts.Count - 1)) + ", " + AndWord + " " + parts.Last();
+            return string.Join(", ", parts.Take(parts.Count - 1)) + " " + AndWord + " " + parts.Last();
         }
 
         private static string JoinTwo(string first, string second)

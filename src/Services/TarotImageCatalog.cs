@@ -179,8 +179,8 @@ namespace LorviVan.Services
 
         /// <summary>
         /// Returns the first file in the Thoth folder whose name contains every non-blank token,
-        /// ignoring case. Order follows Directory.GetFiles, and a short token like "1 of Cups" also
-        /// matches "10 of Cups".
+        /// ignoring case. Order follows Directory.GetFiles, and a token ending in a digit does not
+        /// match where the name goes on with another digit, so "Atu 1" does not match "Atu 10".
         /// </summary>
         private static string FindThothByTokens(params string[] tokens)
         {
@@ -198,7 +198,8 @@ namespace LorviVan.Services
                 foreach (string token in tokens)
                 {
                     if (string.IsNullOrWhiteSpace(token)) continue;
-                    if (name.IndexOf(token, StringComparison.OrdinalIgnoreCase) < 0)
+                    int at = name.IndexOf(token, StringComparison.OrdinalIgnoreCase);
+                    if (at < 0 || (char.IsDigit(token[token.Length - 1]) && at + token.Length < name.Length && char.IsDigit(name[at + token.Length])))
                     {
                         ok = false;
                         break;
