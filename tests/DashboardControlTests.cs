@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -32,6 +33,23 @@ namespace LorviVan.Tests
 
                 Assert.Equal(52.52, ctx.User.Location.Latitude);
                 Assert.Same(Thread.CurrentThread, appliedOn);
+            }
+        }
+
+        [Fact]
+        public void RebuildingTheTilesDisposesTheOldOnes()
+        {
+            var ctx = WorkbenchContext.FromGateway(Element.Fire);
+            using (var dashboard = new DashboardControl(ctx))
+            {
+                var grid = (Panel)typeof(DashboardControl).GetField("_grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dashboard);
+                var oldTiles = grid.Controls.Cast<Control>().ToList();
+
+                ctx.UpdateUserAndRebuildPersona(new UserProfile { FullName = "Ada Lovelace", BirthDate = new DateTime(1990, 7, 26) });
+
+                Assert.Equal(4, oldTiles.Count);
+                Assert.All(oldTiles, tile => Assert.True(tile.IsDisposed));
+                Assert.Equal(4, grid.Controls.Count);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LorviVan.Enum;
+using LorviVan.Services;
 using LorviVan.UI;
 using LorviVan.UI.Workbench;
 using Xunit;
@@ -39,6 +40,10 @@ namespace LorviVan.Tests
                 // Closing the workbench without Exit shows the gateway again.
                 workbench.Close();
                 Assert.True(gateway.Visible);
+                // Nothing disposed stays subscribed to the language switch.
+                var languageChanged = (Delegate)typeof(LocalizationService)
+                    .GetField("LanguageChanged", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.DoesNotContain(languageChanged.GetInvocationList(), h => h.Target is Control c && c.IsDisposed);
             }
         }
     }

@@ -66,7 +66,8 @@ namespace LorviVan.UI
         {
             // Reloads the localized text but keeps _selectedAnswerIndices and
             // _currentQuestionIndex. Stored answers therefore map by position onto the reloaded
-            // questions.
+            // questions. A tick on the current question is stored first, so it is not lost.
+            TryCaptureSelection(out _);
             _questions = ElementQuestionBank.GetLocalizedQuestions();
             ApplyLocalization();
             RenderCurrentQuestion();
@@ -128,6 +129,8 @@ namespace LorviVan.UI
             UpdateProgressLabels();
 
             grpAnswers.SuspendLayout();
+            // The old answers are disposed, so their window handles do not pile up.
+            foreach (var old in grpAnswers.Controls.Cast<Control>().ToList()) old.Dispose();
             grpAnswers.Controls.Clear();
 
             // Tag holds the answer index, which TryCaptureSelection reads back. Each row is placed

@@ -491,8 +491,8 @@ namespace LorviVan.UI
 			b.FlatAppearance.BorderColor = WorkbenchTheme.AccentMuted;
 			b.BackColor = WorkbenchTheme.CardBg;
 			b.ForeColor = WorkbenchTheme.Fg;
-			// Builds a new 10.5 pt Font on every call, including each theme switch.
-			b.Font = new Font(WorkbenchTheme.UiFont.FontFamily, 10.5F, FontStyle.Regular);
+			// The theme's shared 10.5 pt regular UI font, so a theme switch makes no new Font.
+			b.Font = WorkbenchTheme.SubtitleFont;
 		}
 
 		private void btnLoadProfile_Click(object sender, EventArgs e)

@@ -76,13 +76,13 @@ namespace LorviVan.UI
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing)
             {
                 // LanguageChanged is a static event and holds a reference to this form.
                 // Unsubscribing lets the form be collected and stops language switches from
                 // touching controls that are already disposed.
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
-                components.Dispose();
+                if (components != null) components.Dispose();
             }
 
             base.Dispose(disposing);
@@ -301,10 +301,10 @@ namespace LorviVan.UI
             // temporary object and nothing is kept.
             if (persona.PlanetaryHours == null) persona.PlanetaryHours = planetary;
 
-            var current = HasDisplayableHour(planetary.CurrentHour) ? planetary.CurrentHour : null;
-            // Hours are recomputed only when no displayable current hour exists, and only when the
-            // user has a location. Without a user or a location the footer falls back to the empty
-            // text.
+            var current = HasDisplayableHour(planetary.CurrentHour) && planetary.CurrentHour.EndTime > DateTime.UtcNow ? planetary.CurrentHour : null;
+            // Hours are recomputed only when no displayable current hour exists or the stored one
+            // has ended, and only when the user has a location. Without a user or a location the
+            // footer falls back to the empty text.
             if (current == null)
             {
                 var user = _ctx.User;

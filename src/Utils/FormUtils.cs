@@ -160,8 +160,9 @@ namespace LorviVan.Utils
             var topPanel = hostForm.Controls.OfType<Panel>().FirstOrDefault(c => c.Dock == DockStyle.Top);
             if (topPanel != null) return topPanel;
 
-            // Else prefer any top-docked container (FlowLayoutPanel/Panel)
-            var topDocked = hostForm.Controls.Cast<Control>().FirstOrDefault(c => c.Dock == DockStyle.Top);
+            // Else prefer any other top-docked container (a user control or group box); strips and
+            // labels cannot host the link
+            var topDocked = hostForm.Controls.Cast<Control>().FirstOrDefault(c => c.Dock == DockStyle.Top && (c is ContainerControl || c is GroupBox));
             if (topDocked != null) return topDocked;
 
             // Fallback: host directly on the form (overlay)

@@ -241,7 +241,7 @@ namespace LorviVan.UI.Controls
 
         private void DrawAllPaths(Graphics g, Dictionary<Sefira, PointF> pts)
         {
-            var pen = new Pen(WorkbenchTheme.AccentMuted, 1);
+            using var pen = new Pen(WorkbenchTheme.AccentMuted, 1);
             // Every defined path value is drawn as a thin base line, so new enum members appear
             // automatically.
             foreach (var path in (TreeOfLifePath[])System.Enum.GetValues(typeof(TreeOfLifePath)))
@@ -275,7 +275,7 @@ namespace LorviVan.UI.Controls
 
         private void DrawHighlightedPaths(Graphics g, Dictionary<Sefira, PointF> pts)
         {
-            var pen = new Pen(WorkbenchTheme.Accent, 3) { StartCap = LineCap.Round, EndCap = LineCap.Round };
+            using var pen = new Pen(WorkbenchTheme.Accent, 3) { StartCap = LineCap.Round, EndCap = LineCap.Round };
             foreach (var path in _paths)
             {
                 var ep = ResolveEndpoints(path);
@@ -307,8 +307,8 @@ namespace LorviVan.UI.Controls
                 var c = kvp.Value;
                 bool highlighted = _nodeLabels.ContainsKey(sefira);
 
-                var fill = new SolidBrush(highlighted ? WorkbenchTheme.HeaderBg : WorkbenchTheme.Bg);
-                var stroke = new Pen(highlighted ? WorkbenchTheme.Accent : WorkbenchTheme.AccentMuted, highlighted ? 2.0f : 1.0f);
+                using var fill = new SolidBrush(highlighted ? WorkbenchTheme.HeaderBg : WorkbenchTheme.Bg);
+                using var stroke = new Pen(highlighted ? WorkbenchTheme.Accent : WorkbenchTheme.AccentMuted, highlighted ? 2.0f : 1.0f);
 
                 var rect = new RectangleF(c.X - r, c.Y - r, r * 2, r * 2);
                 g.FillEllipse(fill, rect);
@@ -316,18 +316,19 @@ namespace LorviVan.UI.Controls
 
                 // Sphere name goes in an 88-pixel-wide box just below the circle.
                 var txt = TarotDisplayLocalizer.Sefira(kvp.Key);
-                var textBrush = new SolidBrush(WorkbenchTheme.FgMuted);
-                var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Near };
-                g.DrawString(txt, new Font(Font.FontFamily, 7.5f), textBrush, new RectangleF(c.X - 44, c.Y + r + 2, 88, 18), sf);
+                using var textBrush = new SolidBrush(WorkbenchTheme.FgMuted);
+                using var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Near };
+                using var font = new Font(Font.FontFamily, 7.5f);
+                g.DrawString(txt, font, textBrush, new RectangleF(c.X - 44, c.Y + r + 2, 88, 18), sf);
             }
         }
 
         private void DrawNodeLabels(Graphics g, Dictionary<Sefira, PointF> pts)
         {
             if (_nodeLabels.Count == 0) return;
-            var fill = new SolidBrush(WorkbenchTheme.Fg);
-            var bg = new SolidBrush(WorkbenchTheme.Accent);
-            var pen = new Pen(WorkbenchTheme.AccentMuted, 1);
+            using var fill = new SolidBrush(WorkbenchTheme.Fg);
+            using var bg = new SolidBrush(WorkbenchTheme.Accent);
+            using var pen = new Pen(WorkbenchTheme.AccentMuted, 1);
 
             foreach (var kvp in _nodeLabels)
             {
@@ -336,8 +337,9 @@ namespace LorviVan.UI.Controls
                 var rect = new RectangleF(c.X - 12, c.Y - 12, 24, 24);
                 g.FillEllipse(bg, rect);
                 g.DrawEllipse(pen, rect);
-                var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                g.DrawString(TrimLabel(kvp.Value), new Font(Font.FontFamily, 8.5f, FontStyle.Bold), fill, rect, sf);
+                using var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+                using var font = new Font(Font.FontFamily, 8.5f, FontStyle.Bold);
+                g.DrawString(TrimLabel(kvp.Value), font, fill, rect, sf);
             }
         }
 
@@ -348,20 +350,22 @@ namespace LorviVan.UI.Controls
             // Recomputed from the points being drawn so the marker matches this paint's layout.
             var dp = ComputeDaathPoint(pts);
             float r = 14;
-            var fill = new SolidBrush(WorkbenchTheme.HeaderBg);
-            var stroke = new Pen(WorkbenchTheme.Accent, 2);
-            var text = new SolidBrush(WorkbenchTheme.Fg);
+            using var fill = new SolidBrush(WorkbenchTheme.HeaderBg);
+            using var stroke = new Pen(WorkbenchTheme.Accent, 2);
+            using var text = new SolidBrush(WorkbenchTheme.Fg);
             var rect = new RectangleF(dp.X - r, dp.Y - r, r * 2, r * 2);
             g.FillEllipse(fill, rect);
             g.DrawEllipse(stroke, rect);
 
-            var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-            g.DrawString("Da", new Font(Font.FontFamily, 8, FontStyle.Bold), text, rect, sf);
+            using var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+            using var daFont = new Font(Font.FontFamily, 8, FontStyle.Bold);
+            g.DrawString("Da", daFont, text, rect, sf);
 
             // Caption box 140 pixels wide, centred beneath the marker.
             var labelRect = new RectangleF(dp.X - 70, dp.Y + r + 2, 140, 18);
-            var labelBrush = new SolidBrush(WorkbenchTheme.FgMuted);
-            g.DrawString(_daathLabel, new Font(Font.FontFamily, 8f), labelBrush, labelRect, new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+            using var labelBrush = new SolidBrush(WorkbenchTheme.FgMuted);
+            using var labelFont = new Font(Font.FontFamily, 8f);
+            g.DrawString(_daathLabel, labelFont, labelBrush, labelRect, sf);
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace LorviVan.UI.Workbench
             _text = WorkbenchPage.Build(this, true, WorkbenchTheme.UiFont, new Font("Consolas", 10f, FontStyle.Regular), _pictures, out _title, out _subtitle);
 
             ApplyLocalization();
-            _ctx.Changed += (s, e) => Bind();
+            _ctx.Changed += OnContextChanged;
             LocalizationService.LanguageChanged += OnLanguageChanged;
         }
 
@@ -51,9 +51,12 @@ namespace LorviVan.UI.Workbench
             {
                 // LanguageChanged is static and would keep this control reachable after disposal.
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
             }
             base.Dispose(disposing);
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => Bind();
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {

@@ -102,6 +102,7 @@ namespace LorviVan.UI.Workbench
                 // LanguageChanged is a static event. Without this unsubscribe, the static event
                 // would keep the disposed control reachable and keep calling it.
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
                 // Cancel comes before Dispose so a lookup still running sees the cancellation
                 // instead of using a disposed source.
                 _autoLocationCts.Cancel();
@@ -1022,8 +1023,11 @@ namespace LorviVan.UI.Workbench
         {
             _grid.SuspendLayout();
             // The tiles are recreated on every call, and the four title and picture fields are
-            // reassigned to the new controls.
+            // reassigned to the new controls. The old tiles and their images are disposed.
+            var oldTiles = _grid.Controls.Cast<Control>().ToList();
             _grid.Controls.Clear();
+            foreach (var pb in new[] { _pbBirthMajor, _pbBirthMinor, _pbCurrentMajor, _pbCurrentMinor }) SetPicture(pb, null);
+            foreach (var tile in oldTiles) tile.Dispose();
 
             // Important: avoid scrolling remaining visible content
             _grid.AutoScrollMinSize = Size.Empty;
@@ -1139,11 +1143,8 @@ namespace LorviVan.UI.Workbench
 
             try
             {
-                // Load without file lock
-                using (var ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path)))
-                {
-                    pb.Image = Image.FromStream(ms);
-                }
+                // Load without file lock; the image keeps reading its memory stream, so it stays open
+                pb.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path)));
             }
             catch
             {

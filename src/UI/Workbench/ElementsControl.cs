@@ -131,7 +131,7 @@ namespace LorviVan.UI.Workbench
 
             // Context changes are posted rather than run inline, so a rebuild never happens inside
             // the raiser's call stack.
-            _ctx.Changed += (s, e) => SafePost(RebuildAll);
+            _ctx.Changed += OnContextChanged;
 
             _tabs.SelectedIndexChanged += (s, e) => SafePost(RebuildAll);
 
@@ -179,6 +179,7 @@ namespace LorviVan.UI.Workbench
                 // Detaches from the static LanguageChanged event. Without this, a disposed control
                 // would keep receiving calls.
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
             }
 
             base.Dispose(disposing);
@@ -214,6 +215,8 @@ namespace LorviVan.UI.Workbench
 
             Controls.Add(_host);
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => SafePost(RebuildAll);
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {
@@ -805,8 +808,9 @@ namespace LorviVan.UI.Workbench
         private void ClearMinorOverlays()
         {
             foreach (var pic in _minOverlayPics) { if (pic.Image != null) { var img = pic.Image; pic.Image = null; img.Dispose(); } pic.Dispose(); }
-            // Clearing the court panel also removes the caption label, so the caption is added
-            // back.
+            // The court pictures and their labels are disposed. Clearing the court panel also
+            // removes the caption label, so the caption is added back.
+            foreach (var c in _courtsOverlay.Controls.Cast<Control>().Where(x => x != _courtsLabel).ToList()) { if (c is PictureBox pb) NumerologyControl.SetPicture(pb, null); c.Dispose(); }
             _minOverlayPics.Clear(); _courtsOverlay.Controls.Clear(); _courtsOverlay.Controls.Add(_courtsLabel);
             _treeMinor.SetHighlightedPaths(null); _treeMinor.SetNodeLabels(new Dictionary<Sefira, string>());
             SetMinorTreeElementLabel();
@@ -1222,9 +1226,9 @@ namespace LorviVan.UI.Workbench
         {
             var pb = new PictureBox { Size = size, BackColor = WorkbenchTheme.HeaderBg, SizeMode = PictureBoxSizeMode.Zoom };
             // The file is read into memory before decoding, so the image does not hold a lock on
-            // the file. A missing, blank or unreadable path leaves an empty box with the header
-            // background.
-            if (!string.IsNullOrWhiteSpace(path) && File.Exists(path)) { try { using (var ms = new MemoryStream(File.ReadAllBytes(path))) pb.Image = Image.FromStream(ms); } catch { } }
+            // the file; the image keeps reading that memory stream, so it is left open. A missing,
+            // blank or unreadable path leaves an empty box with the header background.
+            if (!string.IsNullOrWhiteSpace(path) && File.Exists(path)) { try { pb.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path))); } catch { } }
             return pb;
         }
 

@@ -52,9 +52,9 @@ namespace LorviVan.UI.Workbench
             BuildUi();
             Bind();
 
-            // The context's changes rebind the view. This handler is never removed in Dispose, so
-            // the context keeps a reference to this control for as long as the context lives.
-            _ctx.Changed += delegate { Bind(); };
+            // The context's changes rebind the view. Dispose removes the handler, so the context
+            // does not keep this control alive.
+            _ctx.Changed += OnContextChanged;
             // The constructor binds twice: once above and once more inside ApplyLocalization.
             ApplyLocalization();
             // LanguageChanged is a static event and would keep this control alive, so Dispose
@@ -67,6 +67,7 @@ namespace LorviVan.UI.Workbench
             if (disposing)
             {
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
             }
             base.Dispose(disposing);
         }
@@ -348,6 +349,8 @@ namespace LorviVan.UI.Workbench
             // after this block.
             return sb.ToString().TrimEnd();
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => Bind();
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {

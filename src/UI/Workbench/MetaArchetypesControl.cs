@@ -26,7 +26,7 @@ namespace LorviVan.UI.Workbench
             _text = WorkbenchPage.Build(this, false, WorkbenchTheme.SubtitleFont, new Font("Consolas", 10f, FontStyle.Regular), null, out _title, out _subtitle);
 
             ApplyLocalization();
-            _ctx.Changed += (s, e) => Bind();
+            _ctx.Changed += OnContextChanged;
             LocalizationService.LanguageChanged += OnLanguageChanged;
         }
 
@@ -35,9 +35,12 @@ namespace LorviVan.UI.Workbench
             if (disposing)
             {
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
             }
             base.Dispose(disposing);
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => Bind();
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {

@@ -36,7 +36,7 @@ namespace LorviVan.UI.Workbench
 
             ApplyLocalization();
             Bind();
-            _ctx.Changed += (s, e) => Bind();
+            _ctx.Changed += OnContextChanged;
             LocalizationService.LanguageChanged += OnLanguageChanged;
         }
 
@@ -45,10 +45,13 @@ namespace LorviVan.UI.Workbench
             if (disposing)
             {
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
                 _toolTip.Dispose();
             }
             base.Dispose(disposing);
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => Bind();
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {

@@ -167,7 +167,7 @@ namespace LorviVan.UI.Workbench
             // The first bind runs before subscribing, so the panel is filled even if no change
             // event ever arrives.
             Bind();
-            _ctx.Changed += (s, e) => Bind();
+            _ctx.Changed += OnContextChanged;
             LocalizationService.LanguageChanged += OnLanguageChanged;
         }
 
@@ -178,6 +178,7 @@ namespace LorviVan.UI.Workbench
                 // LanguageChanged is static and would keep this control reachable, and keep
                 // calling into it, after disposal unless detached here.
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
             }
             base.Dispose(disposing);
         }
@@ -252,9 +253,9 @@ namespace LorviVan.UI.Workbench
 
         private void InitializeSplit()
         {
-            // A zero or negative width means layout has not happened yet. Setting SplitterDistance
-            // then would use a wrong width, so the split waits for a real size.
-            if (_splitInitialized || _split.Width <= 0)
+            // A width too small for the 320 px left pane, such as zero or the default size before
+            // layout, would put SplitterDistance out of range, so the split waits for a real size.
+            if (_splitInitialized || _split.Width - _split.Panel2MinSize - _split.SplitterWidth < 320)
             {
                 return;
             }
@@ -297,6 +298,8 @@ namespace LorviVan.UI.Workbench
             var major = TarotEngine.GetMajorByNumber(profile.SoulUrge);
             _detailText.Text = TarotTooltipTextService.BuildMajorTooltip(major, profile.SoulUrge, _ctx.PreferredDeck, null);
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => Bind();
 
         /// <summary>
         /// The handler only refreshes the displayed text and does not rewrite the profile.
@@ -388,12 +391,10 @@ namespace LorviVan.UI.Workbench
             try
             {
                 // The whole file is read into memory first, so no file handle stays open on the
-                // image on disk.
+                // image on disk. The image reads from its stream as long as it lives, so the
+                // memory stream is left open with it.
                 var bytes = System.IO.File.ReadAllBytes(path);
-                using (var ms = new System.IO.MemoryStream(bytes))
-                {
-                    pb.Image = Image.FromStream(ms);
-                }
+                pb.Image = Image.FromStream(new System.IO.MemoryStream(bytes));
             }
             catch
             {

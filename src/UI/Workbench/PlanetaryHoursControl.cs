@@ -27,7 +27,7 @@ namespace LorviVan.UI.Workbench
 
             ApplyLocalization();
             Bind();
-            _ctx.Changed += (s, e) => Bind();
+            _ctx.Changed += OnContextChanged;
             LocalizationService.LanguageChanged += OnLanguageChanged;
         }
 
@@ -36,9 +36,12 @@ namespace LorviVan.UI.Workbench
             if (disposing)
             {
                 LocalizationService.LanguageChanged -= OnLanguageChanged;
+                _ctx.Changed -= OnContextChanged;
             }
             base.Dispose(disposing);
         }
+
+        private void OnContextChanged(object sender, EventArgs e) => Bind();
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {
